@@ -6,6 +6,11 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	private BannerView bannerView;
 	private InterstitialAd interstitial;
 
+	void Start() {
+		RequestBanner();
+		RequestInterstitial();
+	}
+
 	/// <summary>
 	/// Each call replaces the stored interstitial with a newly loaded one.
 	/// </summary>
@@ -33,8 +38,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// bannerView is set only in RequestBanner; calling this or HideBanner before it throws a
-	/// NullReferenceException.
+	/// bannerView is set in RequestBanner, which Start calls.
 	/// </summary>
 	public void ShowBanner()
 	{
