@@ -5,7 +5,7 @@ public class AdMobBanner : MonoBehaviour
 {
     private BannerView bannerView;
     /// <summary>
-    /// Records the last state Update acted on, not the banner's actual visibility.
+    /// True while the banner is hidden; Start shows it.
     /// </summary>
     bool hidden = true;
 
@@ -18,7 +18,7 @@ public class AdMobBanner : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
         bannerView.Show();
-        hidden = true;
+        hidden = false;
     }
 
     void ShowBanner()

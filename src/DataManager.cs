@@ -22,7 +22,7 @@ public class DataManager {
 				}
 			}
 			//unlock only one level
-			if (currentLevel < 30) {
+			if (currentLevel <= 30) {
 				// After the loop j equals currentLevel, so with 5 this unlocks Levels[4], level 5.
 				UIManager.instance.Levels [j - 1].GetComponent<LevelEditor> ().levelLock.SetActive (false);
 			}

@@ -21,8 +21,8 @@ public class GameTests {
 	[Fact]
 	public void AdBannerHidesInLevelScenesOncePerChange() {
 		string banner = "Banner ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX 500x35 Bottom: ";
-		string[] lines = Array.FindAll(Run("Menu", "Level1:1", "Menu", "Menu").Split('\n'), line => line.StartsWith("Scene") || line.StartsWith(banner));
-		Assert.Equal(new string[] { "Scene Level1", banner + "Hide", "Scene Menu", banner + "Show", "Scene Menu" }, lines[^5..]);
+		string[] lines = Array.FindAll(Run("Level1", "Menu", "Menu", "Level2").Split('\n'), line => line.StartsWith("Scene") || line.StartsWith(banner));
+		Assert.Equal(new string[] { banner + "LoadAd", banner + "Show", "Scene Level1", banner + "Hide", "Scene Menu", banner + "Show", "Scene Menu", "Scene Level2", banner + "Hide" }, lines);
 	}
 
 	[Fact]
@@ -40,10 +40,20 @@ public class GameTests {
 
 	[Fact]
 	public void LevelSelectOpensLevelOneFirstThenCompletedLevelsAndTheNext() {
-		Assert.Contains("Level 1: open, 0 stars\nLevel 2: locked, 0 stars", Run("Menu"));
+		string output = Run("Menu", "Level1:2", "Menu");
+		Assert.Contains("Level 1: open, 0 stars\nLevel 2: locked", output);
 		Assert.True(Record(30).isLocked);
-		string output = Run("Menu", "Level1:2", "Level2:3", "Level3:1", "Menu");
-		Assert.Contains("Level 1: open, 2 stars\nLevel 2: open, 3 stars\nLevel 3: open, 1 stars\nLevel 4: open, 0 stars\nLevel 5: locked", output.Substring(output.LastIndexOf("Scene")));
+		Assert.Contains("Level 1: open, 2 stars\nLevel 2: open, 0 stars\nLevel 3: locked", output);
+		// Level 30 opens after 29, and completing it opens nothing past it.
+		string[] args = new string[33];
+		args[0] = args[30] = args[32] = "Menu";
+		args[31] = "Level30:3";
+		for (int i = 1; i <= 29; i++) {
+			args[i] = "Level" + i + ":3";
+		}
+		output = Run(args);
+		Assert.Contains("Level 29: open, 3 stars\nLevel 30: open, 0 stars", output);
+		Assert.EndsWith("Level 30: open, 3 stars\n", output);
 	}
 
 	[Fact]
