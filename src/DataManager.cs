@@ -45,7 +45,6 @@ public class DataManager {
 		// make int.Parse throw.
 		currentLevelName = Application.loadedLevelName.Substring (5);
 		int nextLevel = int.Parse (currentLevelName);
-		string str = Application.loadedLevelName.Substring (5);
 		currentLevelName = "Lvl"+ nextLevel;
 		string levelName = PlayerPrefs.GetString (currentLevelName);
 		ds= JsonReader.Deserialize<DataStore>(levelName);
@@ -64,9 +63,9 @@ public class DataManager {
 			data = JsonWriter.Serialize (ds);
 			PlayerPrefs.SetString ("Lvl"+val , data);
 		} else if(ds.star < starsCollected) {
-			ds = new DataStore (int.Parse(str), false, true, starsCollected);
+			ds = new DataStore (nextLevel, false, true, starsCollected);
 			data = JsonWriter.Serialize (ds);
-			PlayerPrefs.SetString ("Lvl" + int.Parse (str), data);
+			PlayerPrefs.SetString ("Lvl" + nextLevel, data);
 		}
 		return currentLevel;
 	}
