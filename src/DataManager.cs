@@ -13,8 +13,8 @@ public class DataManager {
 		if(PlayerPrefs.HasKey ("LevelCompleted")) {
 			int j = 1;
 			for (; j <= currentLevel - 1; j++) {
-				string levelName = PlayerPrefs.GetString ("Lvl" + j);
-				ds = JsonReader.Deserialize<DataStore> (levelName);
+				string levelData = PlayerPrefs.GetString ("Lvl" + j);
+				ds = JsonReader.Deserialize<DataStore> (levelData);
 				UIManager.instance.Levels [j - 1].GetComponent<LevelEditor> ().levelLock.SetActive (false);
 				// The stored star count must not exceed the stars array length.
 				for (int i = 0; i < ds.star; i++) {
@@ -46,8 +46,8 @@ public class DataManager {
 		currentLevelName = Application.loadedLevelName.Substring (5);
 		int nextLevel = int.Parse (currentLevelName);
 		currentLevelName = "Lvl"+ nextLevel;
-		string levelName = PlayerPrefs.GetString (currentLevelName);
-		ds= JsonReader.Deserialize<DataStore>(levelName);
+		string levelData = PlayerPrefs.GetString (currentLevelName);
+		ds= JsonReader.Deserialize<DataStore>(levelData);
 		// Only a first completion unlocks the next level; replays only raise stars.
 		if (!ds.isLevelCompleted) {
 			int val = Mathf.Max (nextLevel, currentLevel -1);
